@@ -23,7 +23,8 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            // No leading "\": Mono finds no root for such a subkey and throws on every get and set.
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             // The key is opened writable even in the getters, because a missing key is created on
             // the spot and seeded with the default value.
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
@@ -47,7 +48,7 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
@@ -119,7 +120,7 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
@@ -138,7 +139,7 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
@@ -154,7 +155,7 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
@@ -175,7 +176,7 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
@@ -191,7 +192,7 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
@@ -208,7 +209,7 @@ namespace mTubeGrabber
         {
             //Set the registry hive to HKLM.
             RegistryKey _hklm = Registry.LocalMachine;
-            string subkey = @"\Software\Northwind Labs\mTubeGrabber";
+            string subkey = @"Software\Northwind Labs\mTubeGrabber";
             RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
@@ -328,13 +329,13 @@ namespace mTubeGrabber
         }
 
         /// <summary>
-        /// Folder of the running assembly, taken from its CodeBase. LibraryPath defaults to the
-        /// "Library" folder below it.
+        /// Folder of the running assembly, taken from the local path of its CodeBase (a file://
+        /// address). LibraryPath defaults to the "Library" folder below it.
         /// </summary>
         public static string AppPath()
         {
             return Path.GetDirectoryName
-                  (Assembly.GetExecutingAssembly().GetName().CodeBase);
+                  (new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         }
 
         /// <summary>
