@@ -1,7 +1,9 @@
 using System;
-using System.Collections;
+using System.Drawing;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace mTubeGrabber
 {
@@ -11,6 +13,12 @@ namespace mTubeGrabber
         #region "Initial Variables"
 
         private Panel[] _pages;
+
+        /// <summary>
+        /// The feed's terms, by the index of General.PopulateCategories and General.GetOrderedBy.
+        /// </summary>
+        private static readonly string[] _categoryTerms = { "", "Autos", "Comedy", "Education", "Entertainment", "Film", "Games", "Howto", "Music", "News", "Nonprofit", "People", "Animals", "Tech", "Sports", "Travel" };
+        private static readonly string[] _orderTerms = { "published", "rating", "relevance", "viewCount" };
 
         #endregion Initial Variables
 
@@ -90,6 +98,107 @@ namespace mTubeGrabber
             }
         }
 
+        #region Search
+
+        private void miSearch_Click(object sender, EventArgs e)
+        {
+            ShowPage(pnlSearch);
+            StartSearch();
+        }
+
+        /// <summary>
+        /// Reads the feed for the query, the chosen category and order, and shows one ucSearchItem
+        /// per entry. An empty query is refused before anything is sent.
+        /// </summary>
+        private void StartSearch()
+        {
+            try
+            {
+                if (txtSearch.Text.Trim() == "")
+                {
+                    MessageBox.Show(General.ReadResourceValue("MessageBox1"));
+                    return;
+                }
+                lblStatus.Text = General.ReadResourceValue("Searching");
+                lblStatus.Refresh();
+
+                string _address = "http://gdata.youtube.com/feeds/api/videos?q=" + Uri.EscapeDataString(txtSearch.Text.Trim())
+                    + "&orderby=" + _orderTerms[cboOrderBy.SelectedIndex] + "&max-results=25";
+                int _category = lvwCategories.SelectedIndices.Count > 0 ? lvwCategories.SelectedIndices[0] : 0;
+                if (_category > 0)
+                {
+                    _address += "&category=" + _categoryTerms[_category];
+                }
+                XmlDocument _feed = new XmlDocument();
+                using (WebResponse _response = WebRequest.Create(_address).GetResponse())
+                {
+                    _feed.Load(_response.GetResponseStream());
+                }
+                XmlNamespaceManager _ns = new XmlNamespaceManager(_feed.NameTable);
+                _ns.AddNamespace("a", "http://www.w3.org/2005/Atom");
+                _ns.AddNamespace("media", "http://search.yahoo.com/mrss/");
+                _ns.AddNamespace("yt", "http://gdata.youtube.com/schemas/2007");
+
+                while (pnlResults.Controls.Count > 0)
+                {
+                    pnlResults.Controls[0].Dispose();
+                }
+                pnlResults.AutoScrollPosition = new Point(0, 0);
+                foreach (XmlNode _entry in _feed.SelectNodes("/a:feed/a:entry", _ns))
+                {
+                    TrackInfo _track = new TrackInfo();
+                    _track._title = Read(_entry, "a:title", _ns);
+                    _track._content = Read(_entry, "a:content", _ns);
+                    _track._author = Read(_entry, "a:author/a:name", _ns);
+                    _track._published = Read(_entry, "a:published", _ns);
+                    _track._updated = Read(_entry, "a:updated", _ns);
+                    _track._url = Read(_entry, "a:link[@rel='alternate']/@href", _ns);
+                    _track._mediacategory = Read(_entry, "media:group/media:category", _ns);
+                    _track._thumbnail = Read(_entry, "media:group/media:thumbnail/@url", _ns);
+                    _track._seconds = Read(_entry, "media:group/yt:duration/@seconds", _ns);
+                    _track._noImage = chkNoThumbnails.Checked;
+                    AddSearchItem(_track);
+                }
+
+                lblStatus.Text = General.ReadResourceValue(pnlResults.Controls.Count > 0 ? "SearchCompleted" : "SearchFinished") + " " + pnlResults.Controls.Count;
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("StartSearch");
+            }
+        }
+
+        private static string Read(XmlNode _entry, string _path, XmlNamespaceManager _ns)
+        {
+            XmlNode _node = _entry.SelectSingleNode(_path, _ns);
+            return _node == null ? null : _node.InnerText;
+        }
+
+        private void AddSearchItem(TrackInfo _track)
+        {
+            ucSearchItem _item = new ucSearchItem();
+            _item.Title = _track._title;
+            _item.Duration = _track._seconds + General.ReadResourceValue("_seconds");
+            _item.Url = _track._url;
+            if (!_track._noImage && _track._thumbnail != null)
+            {
+                using (WebResponse _response = WebRequest.Create(_track._thumbnail).GetResponse())
+                {
+                    _item.Pic.Image = new Bitmap(_response.GetResponseStream());
+                }
+            }
+            _item._delegateAlertStatusBar += new ucSearchItem.AlertStatusBarEventHandler(AlertStatusBar);
+            _item.Location = new Point(0, pnlResults.Controls.Count * _item.Height);
+            pnlResults.Controls.Add(_item);
+        }
+
+        private void AlertStatusBar(string _message)
+        {
+            lblStatus.Text = _message;
+        }
+
+        #endregion Search
+
         #region Settings
 
         private void miSettings_Click_1(object sender, EventArgs e)
@@ -101,7 +210,7 @@ namespace mTubeGrabber
             }
             catch
             {
-                MessageBox.Show(General.ReadResourceValue("miSettings_Click_1"));
+                lblStatus.Text = General.ReadResourceValue("miSettings_Click_1");
             }
         }
 
@@ -116,7 +225,7 @@ namespace mTubeGrabber
             }
             catch
             {
-                MessageBox.Show(General.ReadResourceValue("miSettings_Click_1"));
+                lblStatus.Text = General.ReadResourceValue("miSettings_Click_1");
             }
         }
 

@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.Win32;
+using Stubs.Server;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -9,7 +14,8 @@ namespace mTubeGrabber.Tests
 {
     /// <summary>
     /// Points Mono's registry at a folder of the test run's own and empties the program's key, so
-    /// every test starts as a first run.
+    /// every test starts as a first run; starts the stand-in server and points http_proxy at it,
+    /// as the README's start command does.
     /// </summary>
     public static class Isolation
     {
@@ -18,6 +24,40 @@ namespace mTubeGrabber.Tests
         static Isolation()
         {
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Folder, "registry"));
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + HttpStub.Start(0) + "/");
+        }
+
+        /// <summary>The requests the stand-in server saw while the action ran.</summary>
+        public static List<string> RequestsDuring(Action action)
+        {
+            int before = HttpStub.Requests.Count;
+            action();
+            lock (HttpStub.Requests)
+            {
+                return HttpStub.Requests.Skip(before).ToList();
+            }
+        }
+
+        /// <summary>Answers the message box the action shows and returns its text (null: none shown).</summary>
+        public static string Answer(DialogResult answer, Action action)
+        {
+            string shown = null;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        timer.Stop();
+                        shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
         }
 
         public static void Reset()
