@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Net;
 using System.Reflection;
@@ -188,6 +189,7 @@ namespace mTubeGrabber
                 }
             }
             _item._delegateAlertStatusBar += new ucSearchItem.AlertStatusBarEventHandler(AlertStatusBar);
+            _item.ViewFile += new ucSearchItem.ViewFileEventHandler(ViewFile);
             _item.Location = new Point(0, pnlResults.Controls.Count * _item.Height);
             pnlResults.Controls.Add(_item);
         }
@@ -198,6 +200,37 @@ namespace mTubeGrabber
         }
 
         #endregion Search
+
+        #region Play
+
+        private void ViewFile(string _movieName)
+        {
+            try
+            {
+                PlayMedia(_movieName);
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("ViewFile");
+            }
+        }
+
+        /// <summary>
+        /// Hands the file to the device's media player.
+        /// </summary>
+        private void PlayMedia(string _file)
+        {
+            try
+            {
+                Process.Start("wmplayer.exe", "\"" + _file + "\"");
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("PlayMedia");
+            }
+        }
+
+        #endregion Play
 
         #region Settings
 
@@ -238,9 +271,40 @@ namespace mTubeGrabber
             WindowState = FormWindowState.Minimized;
         }
 
+        /// <summary>
+        /// Asks every busy item to abort and gives their workers the time to notice it (they look
+        /// at the flag after each sleep) before the window closes.
+        /// </summary>
         private void miExit_Click(object sender, EventArgs e)
         {
+            lblStatus.Text = General.ReadResourceValue("AbortingAnydownloads");
+            lblStatus.Refresh();
+            foreach (ucSearchItem _item in pnlResults.Controls)
+            {
+                if (!_item.Idle)
+                {
+                    _item.AbortDownload();
+                }
+            }
+            DateTime _until = DateTime.Now.AddSeconds(15);
+            while (DateTime.Now < _until && AnyDownloadBusy())
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
             Close();
+        }
+
+        private bool AnyDownloadBusy()
+        {
+            foreach (ucSearchItem _item in pnlResults.Controls)
+            {
+                if (!_item.Idle)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         #endregion Minimize and Exit

@@ -539,7 +539,7 @@ namespace mTubeGrabber
                                     _message = General.ReadResourceValue("Compressing");
                                     break;
                                 case 4:
-                                    _message = General.ReadResourceValue("DownLoading");
+                                    _message = General.ReadResourceValue("Downloading");
                                     break;
 
                             }

@@ -25,6 +25,29 @@ namespace mTubeGrabber.Tests
         {
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Folder, "registry"));
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + HttpStub.Start(0) + "/");
+            Pocket.StageMilliseconds = 20;
+            string stubs = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(stubs, "stubs", "bin")))
+            {
+                stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
+            }
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("STUB_LOG", StubLog);
+        }
+
+        /// <summary>What the player and browser stand-ins were asked to open.</summary>
+        public static readonly string StubLog = Path.Combine(Folder, "stubs.log");
+
+        /// <summary>Pumps the window's messages until the condition holds or the time is up.</summary>
+        public static bool WaitFor(Func<bool> condition, int seconds)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!condition() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
         }
 
         /// <summary>The requests the stand-in server saw while the action ran.</summary>
@@ -62,6 +85,8 @@ namespace mTubeGrabber.Tests
 
         public static void Reset()
         {
+            Directory.CreateDirectory(Folder);
+            File.Delete(StubLog);
             Registry.LocalMachine.DeleteSubKeyTree(@"Software\Northwind Labs\mTubeGrabber", false);
             General.CultureFile = "";
         }
