@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -200,6 +201,122 @@ namespace mTubeGrabber
         }
 
         #endregion Search
+
+        #region Library
+
+        private void miLibrary_Click(object sender, EventArgs e)
+        {
+            ShowPage(pnlLibrary);
+            LoadLibrary();
+        }
+
+        /// <summary>
+        /// Lists the library folder from the settings and its sub-folders; choosing one lists its
+        /// media.
+        /// </summary>
+        private void LoadLibrary()
+        {
+            try
+            {
+                lvwFolders.Items.Clear();
+                lvwMedia.Items.Clear();
+                lblSelectedFolder.Text = General.ReadResourceValue("lblSelectedFolder");
+                string _library = General.GetLibraryPath();
+                if (!Directory.Exists(_library))
+                {
+                    MessageBox.Show(General.ReadResourceValue("MessageBox7"));
+                    return;
+                }
+                GetFolders(_library, Path.GetDirectoryName(_library).Length + 1);
+                lblStatus.Text = General.ReadResourceValue("Folders") + " " + lvwFolders.Items.Count;
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("LoadLibrary");
+            }
+        }
+
+        /// <summary>
+        /// Adds the folder, shown from the library's own name on, then each of its sub-folders.
+        /// </summary>
+        private void GetFolders(string _folder, int _shownFrom)
+        {
+            try
+            {
+                ListViewItem _item = lvwFolders.Items.Add(_folder.Substring(_shownFrom));
+                _item.Tag = _folder;
+                foreach (string _subFolder in Directory.GetDirectories(_folder))
+                {
+                    GetFolders(_subFolder, _shownFrom);
+                }
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("GetFolders");
+            }
+        }
+
+        private void lvwFolders_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                lvwMedia.Items.Clear();
+                if (lvwFolders.SelectedItems.Count == 0)
+                {
+                    return;
+                }
+                lblSelectedFolder.Text = General.ReadResourceValue("lblSelectedFolder") + " " + lvwFolders.SelectedItems[0].Text;
+                foreach (string _file in Directory.GetFiles((string)lvwFolders.SelectedItems[0].Tag))
+                {
+                    string _ext = Path.GetExtension(_file).ToLower();
+                    if (_ext == ".mp4" || _ext == ".mp3")
+                    {
+                        long _kiloBytes = (new FileInfo(_file).Length + 1023) / 1024;
+                        ListViewItem _item = new ListViewItem(new string[] { Path.GetFileName(_file), _kiloBytes + " KB" });
+                        _item.Tag = _file;
+                        lvwMedia.Items.Add(_item);
+                    }
+                }
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("lvwFolders_SelectedIndexChanged");
+            }
+        }
+
+        private void miPlay_Click(object sender, EventArgs e)
+        {
+            if (lvwMedia.SelectedItems.Count == 0)
+            {
+                MessageBox.Show(General.ReadResourceValue("MessageBox2"));
+                return;
+            }
+            PlayMedia((string)lvwMedia.SelectedItems[0].Tag);
+        }
+
+        private void miDeleteFile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (lvwMedia.SelectedItems.Count == 0)
+                {
+                    MessageBox.Show(General.ReadResourceValue("MessageBox3"));
+                    return;
+                }
+                if (MessageBox.Show(General.ReadResourceValue("Question"), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    File.Delete((string)lvwMedia.SelectedItems[0].Tag);
+                    lvwFolders_SelectedIndexChanged(sender, e);
+                    MessageBox.Show(General.ReadResourceValue("MessageBox8"));
+                }
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("miDeleteFile_Click");
+            }
+        }
+
+        #endregion Library
 
         #region Play
 

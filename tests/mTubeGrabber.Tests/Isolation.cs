@@ -61,20 +61,19 @@ namespace mTubeGrabber.Tests
             }
         }
 
-        /// <summary>Answers the message box the action shows and returns its text (null: none shown).</summary>
-        public static string Answer(DialogResult answer, Action action)
+        /// <summary>Answers the message boxes the action shows, in turn, and returns their texts.</summary>
+        public static List<string> Answer(Action action, params DialogResult[] answers)
         {
-            string shown = null;
+            List<string> shown = new List<string>();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box != null)
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None);
+                    if (box != null && shown.Count < answers.Length)
                     {
-                        timer.Stop();
-                        shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                        box.DialogResult = answer;
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.DialogResult = answers[shown.Count - 1];
                     }
                 };
                 timer.Start();

@@ -61,10 +61,10 @@ namespace mTubeGrabber.Tests
                 Assert.Equal(2, Items(form).Length);
 
                 form.txtSearch.Text = "  ";
-                string shown = null;
-                var requests = Isolation.RequestsDuring(() => shown = Isolation.Answer(DialogResult.OK, () => form.miSearch.PerformClick()));
+                var shown = new System.Collections.Generic.List<string>();
+                var requests = Isolation.RequestsDuring(() => shown = Isolation.Answer(() => form.miSearch.PerformClick(), DialogResult.OK));
 
-                Assert.Equal("Please type something to search for.", shown);
+                Assert.Equal(new[] { "Please type something to search for." }, shown);
                 Assert.Empty(requests);
                 Assert.Equal(2, Items(form).Length);
             }
