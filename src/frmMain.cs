@@ -4,7 +4,10 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
+using mTubeGrabber.ActivatorWS;
 using System.Xml;
 
 namespace mTubeGrabber
@@ -380,6 +383,118 @@ namespace mTubeGrabber
         }
 
         #endregion Settings
+
+        #region Register and Activate
+
+        private void miRegister_Click(object sender, EventArgs e)
+        {
+            ShowPage(pnlRegister);
+            txtEmail.Text = General.GetEmail();
+            txtKey.Text = General.GetLicenseKey();
+        }
+
+        /// <summary>
+        /// Sends the typed email and key with a new GUID and the device id to the licence service;
+        /// only an activated reply stores them.
+        /// </summary>
+        private void miActivate_Click(object sender, EventArgs e)
+        {
+            ShowPage(pnlRegister);
+            try
+            {
+                if (txtEmail.Text.Trim() == "")
+                {
+                    MessageBox.Show(General.ReadResourceValue("MessageBox4"));
+                    return;
+                }
+                if (txtKey.Text.Trim() == "")
+                {
+                    MessageBox.Show(General.ReadResourceValue("MessageBox5"));
+                    return;
+                }
+                mTubeActivator _activator = new mTubeActivator();
+                ActivationStatus _status = _activator.ActivatemTubeGrabber(txtKey.Text.Trim(), Guid(), DeviceID1(), "", txtEmail.Text.Trim(), "");
+                if (_status._activated == "true")
+                {
+                    General.SetEmail(txtEmail.Text.Trim());
+                    General.SetLicenseKey(txtKey.Text.Trim());
+                    MessageBox.Show(General.ReadResourceValue("Activated"));
+                }
+                else
+                {
+                    MessageBox.Show(General.ReadResourceValue("NotActivated") + " " + _status._msg);
+                }
+            }
+            catch
+            {
+                MessageBox.Show(General.ReadResourceValue("MessageBox6"));
+            }
+        }
+
+        private string Guid()
+        {
+            try
+            {
+                return System.Guid.NewGuid().ToString();
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("Guid");
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// The device's own name, as every host gives it.
+        /// </summary>
+        private byte[] DeviceID()
+        {
+            try
+            {
+                return Encoding.UTF8.GetBytes(Environment.MachineName);
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("DeviceID");
+                return new byte[0];
+            }
+        }
+
+        /// <summary>
+        /// The device id as the licence service takes it: the hex of the MD5 hash of DeviceID.
+        /// </summary>
+        private string DeviceID1()
+        {
+            try
+            {
+                using (MD5 _md5 = MD5.Create())
+                {
+                    return BitConverter.ToString(_md5.ComputeHash(DeviceID())).Replace("-", "");
+                }
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("DeviceID1");
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// Opens the purchase page in the device's browser.
+        /// </summary>
+        private void llURL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            try
+            {
+                Process.Start("iexplore.exe", llURL.Text);
+            }
+            catch
+            {
+                lblStatus.Text = General.ReadResourceValue("llURL_LinkClicked");
+            }
+        }
+
+        #endregion Register and Activate
 
         #region Minimize and Exit
 

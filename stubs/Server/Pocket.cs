@@ -15,8 +15,7 @@ namespace Stubs.Server
 {
     public static class Pocket
     {
-        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
-        private static readonly XNamespace Tempuri = "http://tempuri.org/";
+        private static readonly XNamespace Tempuri = Soap.Tempuri;
         private static readonly string Folder = Path.Combine(Path.GetTempPath(), "mTubeGrabber.Server." + Guid.NewGuid().ToString("N"));
         private static readonly Dictionary<string, int> Stages = new Dictionary<string, int>();
 
@@ -33,7 +32,7 @@ namespace Stubs.Server
                 string zip = ZipPath(request.Url.ToString());
                 return File.Exists(zip) ? new Response { ContentType = "application/zip", Body = File.ReadAllBytes(zip) } : Response.Text(404, "text/plain", "Not found");
             }
-            XElement call = XDocument.Parse(Encoding.UTF8.GetString(request.Body)).Root.Element(Soap + "Body").Elements().First();
+            XElement call = Soap.Call(request);
             Func<string, string> argument = name => (string)call.Element(Tempuri + name);
             XElement[] results;
             switch (call.Name.LocalName)
@@ -57,9 +56,7 @@ namespace Stubs.Server
                 default:
                     return Response.Text(500, "text/plain", "No such method: " + call.Name.LocalName);
             }
-            XElement envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
-                new XElement(Soap + "Body", new XElement(Tempuri + (call.Name.LocalName + "Response"), results)));
-            return Response.Text(200, "text/xml; charset=utf-8", "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + envelope.ToString(SaveOptions.DisableFormatting));
+            return Soap.Reply(call, results);
         }
 
         /// <summary>The zip a video page's video (or sound) will be in, and how often to poll for it.</summary>

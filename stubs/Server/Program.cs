@@ -1,7 +1,8 @@
 // Stand-in for the web services the program reaches: one HTTP server on a loopback port that the
 // program uses as its proxy (http_proxy), answering by Host for the hosts the program names:
-// gdata.youtube.com (the video feed, Feed.cs) and www.seltarel.net (the conversion service,
-// Pocket.cs). It converts nothing and reaches no other machine.
+// gdata.youtube.com (the video feed, Feed.cs), www.seltarel.net (the conversion service,
+// Pocket.cs) and activation.example (the licence service, Activation.cs, which always refuses).
+// It converts nothing, activates nothing and reaches no other machine.
 // Usage: mono Server.exe [port]   (port 0 or none: a free port; the port is printed).
 using System;
 using System.Collections.Generic;
@@ -124,6 +125,8 @@ namespace Stubs.Server
                     return Feed.Answer(request);
                 case "www.seltarel.net":
                     return Pocket.Answer(request);
+                case "activation.example":
+                    return Activation.Answer(request);
                 default:
                     return Response.Text(404, "text/plain", "No such host here: " + request.Url.Host);
             }
