@@ -10,15 +10,12 @@ namespace mTubeGrabber.Tests
 {
     public class DownloadTests
     {
-        private readonly string _library = Path.Combine(Isolation.Folder, "Library");
+        private readonly string _library;
 
         public DownloadTests()
         {
             Isolation.Reset();
-            if (Directory.Exists(_library))
-            {
-                Directory.Delete(_library, true);
-            }
+            _library = Isolation.RemovedFolder("Library");
             General.SetLibraryPath(_library);
         }
 

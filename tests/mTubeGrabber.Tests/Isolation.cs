@@ -90,6 +90,17 @@ namespace mTubeGrabber.Tests
             General.CultureFile = "";
         }
 
+        /// <summary>A folder of the test run's own, removed with what it holds.</summary>
+        public static string RemovedFolder(string name)
+        {
+            string folder = Path.Combine(Folder, name);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+            return folder;
+        }
+
         /// <summary>
         /// The main window as Program.Main shows it.
         /// </summary>

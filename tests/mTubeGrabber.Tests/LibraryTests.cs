@@ -7,15 +7,12 @@ namespace mTubeGrabber.Tests
 {
     public class LibraryTests
     {
-        private readonly string _library = Path.Combine(Isolation.Folder, "Videos");
+        private readonly string _library;
 
         public LibraryTests()
         {
             Isolation.Reset();
-            if (Directory.Exists(_library))
-            {
-                Directory.Delete(_library, true);
-            }
+            _library = Isolation.RemovedFolder("Videos");
             Directory.CreateDirectory(Path.Combine(_library, "Concerts"));
             File.WriteAllBytes(Path.Combine(_library, "Rally cars on ice.mp4"), new byte[3000]);
             File.WriteAllBytes(Path.Combine(_library, "Guitar lesson the C major scale.mp3"), new byte[1024]);
