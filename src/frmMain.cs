@@ -7,8 +7,8 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
-using mTubeGrabber.ActivatorWS;
 using System.Xml;
+using mTubeGrabber.ActivatorWS;
 
 namespace mTubeGrabber
 {
