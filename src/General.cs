@@ -7,9 +7,9 @@ using Microsoft.Win32;
 namespace mTubeGrabber
 {
     /// <summary>
-    /// Static helpers that keep the app's settings in one registry key under HKLM and return texts
-    /// and list items for the language held in CultureFile. Every getter and setter opens that key
-    /// writable and creates it when it is missing.
+    /// Static helpers that keep the app's settings in one registry key under HKCU, which a standard
+    /// user may write, and return texts and list items for the language held in CultureFile. Every
+    /// getter and setter opens that key writable, creates it when it is missing and closes it.
     /// </summary>
     public class General
     {
@@ -21,23 +21,25 @@ namespace mTubeGrabber
         public static string CultureFile = "";
         internal static string GetLibraryPath()
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             // No leading "\": Mono finds no root for such a subkey and throws on every get and set.
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
             // The key is opened writable even in the getters, because a missing key is created on
             // the spot and seeded with the default value.
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
                 // Creating the key and seeding it here means the first read also stores the
                 // default. Later calls then return the stored value, even if AppPath changes.
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
 
                 _keyValue.SetValue("LibraryPath", AppPath() + @"\Library");
             }
-            //Read a special value out of that key from HKLM.
-            return (_keyValue.GetValue("LibraryPath", AppPath() + @"\Library")).ToString();
+            //Read a special value out of that key from HKCU.
+            string _value = (_keyValue.GetValue("LibraryPath", AppPath() + @"\Library")).ToString();
+            _keyValue.Close();
+            return _value;
         }
       
 
@@ -46,18 +48,19 @@ namespace mTubeGrabber
         /// </summary>
         internal static void SetLibraryPath(string _libraryPath)
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
                 _keyValue.SetValue("LibraryPath", _libraryPath);
             }
             // This write always runs, so the write inside the branch above only repeats it when
             // the key is new.
             _keyValue.SetValue("LibraryPath", _libraryPath);
+            _keyValue.Close();
         }
 
         /// <summary>
@@ -118,16 +121,17 @@ namespace mTubeGrabber
 
         internal static void SetLicenseKey(string _licenseKey)
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
                 _keyValue.SetValue("LicenseKey", _licenseKey);
             }
             _keyValue.SetValue("LicenseKey", _licenseKey);
+            _keyValue.Close();
         }
 
         /// <summary>
@@ -137,35 +141,38 @@ namespace mTubeGrabber
         /// </summary>
         internal static string GetCulture()
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
 
                 // The seeded empty value is what GetCulture returns on first run.
                 _keyValue.SetValue("GetCulture", "");
             }
-            //Read a special value out of that key from HKLM.
-            return (_keyValue.GetValue("GetCulture", "")).ToString();
+            //Read a special value out of that key from HKCU.
+            string _value = (_keyValue.GetValue("GetCulture", "")).ToString();
+            _keyValue.Close();
+            return _value;
         }
         internal static void SetCulture(string _getCulture)
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
 
                 _keyValue.SetValue("GetCulture", _getCulture);
             }
             // The value is stored unchecked, so a code outside the five in ReadResourceValue is
             // kept and read back later.
             _keyValue.SetValue("GetCulture", _getCulture);
+            _keyValue.Close();
         }
 
 
@@ -174,32 +181,35 @@ namespace mTubeGrabber
         /// </summary>
         internal static string GetLicenseKey()
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
 
                 _keyValue.SetValue("LicenseKey", "");
             }
-            //Read a special value out of that key from HKLM.
-            return (_keyValue.GetValue("LicenseKey", "")).ToString();
+            //Read a special value out of that key from HKCU.
+            string _value = (_keyValue.GetValue("LicenseKey", "")).ToString();
+            _keyValue.Close();
+            return _value;
         }
 
         internal static void SetEmail(string _email)
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
                 _keyValue.SetValue("Email", _email);
             }
             _keyValue.SetValue("Email", _email);
+            _keyValue.Close();
         }
 
         /// <summary>
@@ -207,18 +217,20 @@ namespace mTubeGrabber
         /// </summary>
         internal static string GetEmail()
         {
-            //Set the registry hive to HKLM.
-            RegistryKey _hklm = Registry.LocalMachine;
+            //Set the registry hive to HKCU.
+            RegistryKey _hkcu = Registry.CurrentUser;
             string subkey = @"Software\Northwind Labs\mTubeGrabber";
-            RegistryKey _keyValue = _hklm.OpenSubKey(subkey, true);
+            RegistryKey _keyValue = _hkcu.OpenSubKey(subkey, true);
             if (_keyValue == null)
             {
-                _keyValue = _hklm.CreateSubKey(subkey);
+                _keyValue = _hkcu.CreateSubKey(subkey);
 
                 _keyValue.SetValue("Email", "");
             }
-            //Read a special value out of that key from HKLM.
-            return (_keyValue.GetValue("Email", "")).ToString();
+            //Read a special value out of that key from HKCU.
+            string _value = (_keyValue.GetValue("Email", "")).ToString();
+            _keyValue.Close();
+            return _value;
         }
 
 

@@ -13,8 +13,8 @@ using Xunit;
 namespace mTubeGrabber.Tests
 {
     /// <summary>
-    /// Points Mono's registry at a folder of the test run's own and empties the program's key, so
-    /// every test starts as a first run; starts the stand-in server and points http_proxy at it,
+    /// Points Mono's user registry at a folder of the test run's own and empties the program's key,
+    /// so every test starts as a first run; starts the stand-in server and points http_proxy at it,
     /// as the README's start command does.
     /// </summary>
     public static class Isolation
@@ -23,7 +23,7 @@ namespace mTubeGrabber.Tests
 
         static Isolation()
         {
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Folder, "registry"));
+            typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler").GetField("user_store", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(Folder, "registry"));
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + HttpStub.Start(0) + "/");
             Pocket.StageMilliseconds = 20;
             string stubs = AppDomain.CurrentDomain.BaseDirectory;
@@ -86,7 +86,7 @@ namespace mTubeGrabber.Tests
         {
             Directory.CreateDirectory(Folder);
             File.Delete(StubLog);
-            Registry.LocalMachine.DeleteSubKeyTree(@"Software\Northwind Labs\mTubeGrabber", false);
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Northwind Labs\mTubeGrabber", false);
             General.CultureFile = "";
         }
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using Microsoft.Win32;
 using Xunit;
 
 namespace mTubeGrabber.Tests
@@ -16,6 +17,8 @@ namespace mTubeGrabber.Tests
             using (frmMain form = Isolation.Open())
             {
                 Assert.Equal("en", General.GetCulture());
+                // In the user's own hive, which a standard user may write (HKLM is refused to one).
+                Assert.Equal("en", Registry.CurrentUser.OpenSubKey(@"Software\Northwind Labs\mTubeGrabber").GetValue("GetCulture"));
                 Assert.Equal("Search:", form.lblSearch.Text);
                 Assert.Equal("File", form.miFile.Text);
                 Assert.Equal("Categories", form.colCategories.Text);
