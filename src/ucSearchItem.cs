@@ -74,22 +74,23 @@ namespace mTubeGrabber
         public delegate void DelegateToggleAbortButton(bool _flag);
 
         /// <summary>
-        /// _flag is never read. Both true and false restore the idle image of the active button,
-        /// re-enable the other one and set Idle.
+        /// True keeps the active button's busy image, so a click aborts, and the other one
+        /// disabled. False restores the idle image of the active button, re-enables the other one
+        /// and sets Idle.
         /// </summary>
         private void ToggleAbortButton(bool _flag)
         {
             if (_audioOnly)
             {
-                btnAudio.ImageIndex = 3;
-                btnDownload.Enabled = true;
+                btnAudio.ImageIndex = _flag ? 2 : 3;
+                btnDownload.Enabled = !_flag;
             }
             else
             {
-                btnDownload.ImageIndex = 0;
-                btnAudio.Enabled = true;
+                btnDownload.ImageIndex = _flag ? 2 : 0;
+                btnAudio.Enabled = !_flag;
             }
-            Idle = true;
+            Idle = !_flag;
         }
 
 
@@ -105,7 +106,7 @@ namespace mTubeGrabber
         }
 
         /// <summary>
-        /// _success is not read. The button switches to its play image.
+        /// _success is not read. The button switches to its play image and the item is idle again.
         /// </summary>
         private void ThreadFinished(bool _success)
         {
@@ -122,6 +123,7 @@ namespace mTubeGrabber
                     btnDownload.ImageIndex = 1; //change image
                     btnAudio.Enabled = true;
                 }
+                Idle = true;
             }
             catch
             {
@@ -259,6 +261,7 @@ namespace mTubeGrabber
             {
                 _delegateAlertStatusBar(General.ReadResourceValue("btnDownload_Click"));
                 btnDownload.Enabled = true;
+                ToggleAbortButton(false);
             }
 
             #endregion downloading
@@ -276,6 +279,7 @@ namespace mTubeGrabber
         {
 
             #region trap download errors
+            WebResponse myResp = null;
             try
             {
                 // This clears any abort requested after the last check in the polling loop.
@@ -286,15 +290,14 @@ namespace mTubeGrabber
                 this.Invoke(d, "Downloading...");
 
                 DelegateToggleAbortButton m = new DelegateToggleAbortButton(this._delegateToggleAbortButton);
-                // ToggleAbortButton ignores its flag. It puts the buttons back to their idle
-                // images and sets Idle before any bytes arrive.
+                // The active button stays busy during the transfer, so a click still aborts it.
                 this.Invoke(m, true);
 
                 WebRequest myReq = WebRequest.Create(_urlMP);
-                WebResponse myResp = myReq.GetResponse();
+                myResp = myReq.GetResponse();
                 double MaxBytes = Convert.ToInt32(myResp.ContentLength);
                 byte[] buffer = new byte[32768];
-                this.progressBar1.Value = (int)MaxBytes;
+                this.Invoke(new DelegateUpdateProgressBarValue(this._delegateUpdateProgressBarValue), 0.0);
                 int CurByte = 0;
                 string _ext = "";
                 if (_audioOnly)
@@ -391,8 +394,18 @@ namespace mTubeGrabber
             }
             catch
             {
+                if (myResp != null)
+                {
+                    myResp.Close();
+                }
                 DelegateUpdateProgressBarText error = new DelegateUpdateProgressBarText(this._delegateUpdateProgressBarText);
                 this.Invoke(error, General.ReadResourceValue("DownloadMedia"));
+                // Before ThreadFinished the buttons are still busy: they go back to idle.
+                if (!Idle)
+                {
+                    DelegateToggleAbortButton y = new DelegateToggleAbortButton(this._delegateToggleAbortButton);
+                    this.Invoke(y, false);
+                }
             }
             #endregion trap download errors
         }
@@ -502,7 +515,7 @@ namespace mTubeGrabber
                             // DownloadMedia runs on this worker thread, not the UI thread. That is
                             // why every control change inside it goes through Invoke.
                             DownloadMedia();
-                            break;
+                            return;
                         }
 
 
@@ -559,11 +572,16 @@ namespace mTubeGrabber
                     }
 
                 }
+                // The file never became ready: the buttons go back to idle.
+                DelegateToggleAbortButton t = new DelegateToggleAbortButton(this._delegateToggleAbortButton);
+                this.Invoke(t, false);
             }
             catch
             {
                 DelegateUpdateInfo d = new DelegateUpdateInfo(this._delegateUpdateInfo);
                 this.Invoke(d, General.ReadResourceValue("AwaitserverCallBack3"));
+                DelegateToggleAbortButton y = new DelegateToggleAbortButton(this._delegateToggleAbortButton);
+                this.Invoke(y, false);
             }
         }
 
@@ -637,6 +655,7 @@ namespace mTubeGrabber
             {
                 _delegateAlertStatusBar(General.ReadResourceValue("Error")); 
                 this.btnDownload.Enabled = true;
+                ToggleAbortButton(false);
             }
 
           

@@ -41,8 +41,8 @@ namespace OpenNETCF.Windows.Forms
     }
 
     /// <summary>
-    /// A bar that takes any Value (the caller may store a byte count in it) and draws the part of
-    /// Maximum that Value reaches in BarColor, with the percent when ShowPercentValueText is set.
+    /// A bar that draws the part of Maximum that Value reaches in BarColor, with the percent when
+    /// ShowPercentValueText is set.
     /// </summary>
     public class ProgressBar2 : Control
     {

@@ -39,6 +39,9 @@ namespace mTubeGrabber.Tests
             {
                 ucSearchItem item = Find(form, "guitar", "Guitar solos <live> | part 1");
                 Button button = Button(item, buttonName);
+                Button other = Button(item, buttonName == "btnDownload" ? "btnAudio" : "btnDownload");
+                int shownWhenOtherCameBack = -1;
+                other.EnabledChanged += delegate { if (other.Enabled) shownWhenOtherCameBack = button.ImageIndex; };
                 var requests = Isolation.RequestsDuring(() =>
                 {
                     button.PerformClick();
@@ -53,6 +56,8 @@ namespace mTubeGrabber.Tests
                 Assert.Contains("POST http://www.seltarel.net/Pocket.asmx http://tempuri.org/DeleteVideo", requests.Last());
                 Assert.Equal("Completed", item.Controls["lblInfo"].Text);
                 Assert.True(item.Idle);
+                // The button stays busy through the transfer: the other one comes back with the play image.
+                Assert.Equal(1, shownWhenOtherCameBack);
 
                 button.PerformClick();
                 Assert.True(Isolation.WaitFor(() => File.Exists(Isolation.StubLog), 10));
@@ -90,6 +95,50 @@ namespace mTubeGrabber.Tests
                 Assert.True(Button(item, "btnAudio").Enabled);
                 Assert.DoesNotContain(requests, r => r.Contains("DoesMediaFileExist"));
                 Assert.False(Directory.Exists(_library) && Directory.GetFiles(_library).Length > 0);
+            }
+        }
+
+        [Fact]
+        public void FailedRequestPutsTheButtonsBack()
+        {
+            using (frmMain form = Isolation.Open())
+            {
+                ucSearchItem item = Find(form, "cats", "Funny cats compilation vol. 2");
+                item.Url = "http://www.youtube.com/watch?v=gone";
+                foreach (string name in new[] { "btnDownload", "btnAudio" })
+                {
+                    Button(item, name).PerformClick();
+
+                    Assert.Equal(name == "btnDownload" ? 0 : 3, Button(item, name).ImageIndex);
+                    Assert.True(Button(item, "btnDownload").Enabled && Button(item, "btnAudio").Enabled);
+                    Assert.True(item.Idle);
+                }
+            }
+        }
+
+        [Fact]
+        public void FileNeverReadyPutsTheButtonsBack()
+        {
+            int attempts = Pocket.Attempts, stage = Pocket.StageMilliseconds;
+            Pocket.Attempts = 1;
+            Pocket.StageMilliseconds = 2000;
+            try
+            {
+                using (frmMain form = Isolation.Open())
+                {
+                    ucSearchItem item = Find(form, "cats", "Funny cats compilation vol. 2");
+                    Button(item, "btnDownload").PerformClick();
+
+                    Assert.True(Isolation.WaitFor(() => item.Controls["lblInfo"].Text == General.ReadResourceValue("AwaitserverCallBack1"), 15));
+                    Assert.True(Isolation.WaitFor(() => item.Idle, 5));
+                    Assert.Equal(0, Button(item, "btnDownload").ImageIndex);
+                    Assert.True(Button(item, "btnAudio").Enabled);
+                }
+            }
+            finally
+            {
+                Pocket.Attempts = attempts;
+                Pocket.StageMilliseconds = stage;
             }
         }
 

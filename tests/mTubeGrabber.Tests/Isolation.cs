@@ -26,6 +26,8 @@ namespace mTubeGrabber.Tests
             typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler").GetField("user_store", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(Folder, "registry"));
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + HttpStub.Start(0) + "/");
             Pocket.StageMilliseconds = 20;
+            // As under a debugger: a control touched off the thread that made it throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             string stubs = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(stubs, "stubs", "bin")))
             {
