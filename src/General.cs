@@ -157,7 +157,7 @@ namespace mTubeGrabber
             _keyValue.Close();
             return _value;
         }
-        internal static void SetCulture(string _getCulture)
+        internal static void SetCulture(string _culture)
         {
             //Set the registry hive to HKCU.
             RegistryKey _hkcu = Registry.CurrentUser;
@@ -167,11 +167,11 @@ namespace mTubeGrabber
             {
                 _keyValue = _hkcu.CreateSubKey(subkey);
 
-                _keyValue.SetValue("GetCulture", _getCulture);
+                _keyValue.SetValue("GetCulture", _culture);
             }
             // The value is stored unchecked, so a code outside the five in ReadResourceValue is
             // kept and read back later.
-            _keyValue.SetValue("GetCulture", _getCulture);
+            _keyValue.SetValue("GetCulture", _culture);
             _keyValue.Close();
         }
 
@@ -242,102 +242,102 @@ namespace mTubeGrabber
         /// </summary>
         internal static ArrayList PopulateCategories()
         {
-            ArrayList _returnValuse = new ArrayList();
+            ArrayList _returnValues = new ArrayList();
             switch (CultureFile )
             {
                 case "en":
-                    _returnValuse.Add("All");
-                    _returnValuse.Add("Cars & Vehicles");
-                    _returnValuse.Add("Comedy");
-                    _returnValuse.Add("Education");
-                    _returnValuse.Add("Entertainment");
-                    _returnValuse.Add("Film & Animation");
-                    _returnValuse.Add("Gaming");
-                    _returnValuse.Add("Howto & Style");
-                    _returnValuse.Add("Music");
-                    _returnValuse.Add("News & Politics");
+                    _returnValues.Add("All");
+                    _returnValues.Add("Cars & Vehicles");
+                    _returnValues.Add("Comedy");
+                    _returnValues.Add("Education");
+                    _returnValues.Add("Entertainment");
+                    _returnValues.Add("Film & Animation");
+                    _returnValues.Add("Gaming");
+                    _returnValues.Add("Howto & Style");
+                    _returnValues.Add("Music");
+                    _returnValues.Add("News & Politics");
                     // This entry is the same text in all five languages.
-                    _returnValuse.Add("Non-profits & Activismm");
-                    _returnValuse.Add("People & Blogs");
-                    _returnValuse.Add("Pets & Animals");
-                    _returnValuse.Add("Science & Technology");
-                    _returnValuse.Add("Sport");
-                    _returnValuse.Add("Travel & Events");
+                    _returnValues.Add("Non-profits & Activismm");
+                    _returnValues.Add("People & Blogs");
+                    _returnValues.Add("Pets & Animals");
+                    _returnValues.Add("Science & Technology");
+                    _returnValues.Add("Sport");
+                    _returnValues.Add("Travel & Events");
                     break;
                 case "fr":
-                    _returnValuse.Add("Tous");
-                    _returnValuse.Add("Voitures et véhicules");
-                    _returnValuse.Add("Comédie");
-                    _returnValuse.Add("Éducation");
-                    _returnValuse.Add("Divertissement");
-                    _returnValuse.Add("Film et animation");
-                    _returnValuse.Add("Jeu");
-                    _returnValuse.Add("Comment à et modèle ");
-                    _returnValuse.Add("Musique");
-                    _returnValuse.Add("Nouvelles et politique ");
-                    _returnValuse.Add("Non-profits & Activismm");
-                    _returnValuse.Add("Les gens et les blogs ");
-                    _returnValuse.Add("Animaux familiers et animaux ");
-                    _returnValuse.Add("La Science et technologie ");
-                    _returnValuse.Add("Sport");
-                    _returnValuse.Add("Voyage et événements ");
+                    _returnValues.Add("Tous");
+                    _returnValues.Add("Voitures et véhicules");
+                    _returnValues.Add("Comédie");
+                    _returnValues.Add("Éducation");
+                    _returnValues.Add("Divertissement");
+                    _returnValues.Add("Film et animation");
+                    _returnValues.Add("Jeu");
+                    _returnValues.Add("Comment à et modèle ");
+                    _returnValues.Add("Musique");
+                    _returnValues.Add("Nouvelles et politique ");
+                    _returnValues.Add("Non-profits & Activismm");
+                    _returnValues.Add("Les gens et les blogs ");
+                    _returnValues.Add("Animaux familiers et animaux ");
+                    _returnValues.Add("La Science et technologie ");
+                    _returnValues.Add("Sport");
+                    _returnValues.Add("Voyage et événements ");
                     break;
                 case "es":
-                    _returnValuse.Add("Todos");
-                    _returnValuse.Add("Coches y vehículos ");
-                    _returnValuse.Add("Comedia");
-                    _returnValuse.Add("Educación");
-                    _returnValuse.Add("Hospitalidad");
-                    _returnValuse.Add("Película y animación");
-                    _returnValuse.Add("Juego");
-                    _returnValuse.Add("Cómo a y estilo ");
-                    _returnValuse.Add("Música");
-                    _returnValuse.Add("Noticias y política ");
-                    _returnValuse.Add("Non-profits & Activismm");
-                    _returnValuse.Add("Gente y blogs ");
-                    _returnValuse.Add("Animales domésticos y animales ");
-                    _returnValuse.Add("Ciencia y tecnología ");
-                    _returnValuse.Add("Deporte ");
-                    _returnValuse.Add("Recorrido y acontecimientos ");
+                    _returnValues.Add("Todos");
+                    _returnValues.Add("Coches y vehículos ");
+                    _returnValues.Add("Comedia");
+                    _returnValues.Add("Educación");
+                    _returnValues.Add("Hospitalidad");
+                    _returnValues.Add("Película y animación");
+                    _returnValues.Add("Juego");
+                    _returnValues.Add("Cómo a y estilo ");
+                    _returnValues.Add("Música");
+                    _returnValues.Add("Noticias y política ");
+                    _returnValues.Add("Non-profits & Activismm");
+                    _returnValues.Add("Gente y blogs ");
+                    _returnValues.Add("Animales domésticos y animales ");
+                    _returnValues.Add("Ciencia y tecnología ");
+                    _returnValues.Add("Deporte ");
+                    _returnValues.Add("Recorrido y acontecimientos ");
                     break;
                 case "de":
-                    _returnValuse.Add("Alle");
-                    _returnValuse.Add("Autos und Träger ");
-                    _returnValuse.Add("Komödie");
-                    _returnValuse.Add("Ausbildung");
-                    _returnValuse.Add("Unterhaltung");
-                    _returnValuse.Add("Film und Animation ");
-                    _returnValuse.Add("Spiel");
-                    _returnValuse.Add("Wie zu und Art ");
-                    _returnValuse.Add("Musik");
-                    _returnValuse.Add("Nachrichten und Politik ");
-                    _returnValuse.Add("Non-profits & Activismm");
-                    _returnValuse.Add("Leute und Bloge ");
-                    _returnValuse.Add("Haustiere und Tiere ");
-                    _returnValuse.Add("Wissenschaft und Technologie ");
-                    _returnValuse.Add("Sport");
-                    _returnValuse.Add("Spielraum und Ereignisse ");
+                    _returnValues.Add("Alle");
+                    _returnValues.Add("Autos und Träger ");
+                    _returnValues.Add("Komödie");
+                    _returnValues.Add("Ausbildung");
+                    _returnValues.Add("Unterhaltung");
+                    _returnValues.Add("Film und Animation ");
+                    _returnValues.Add("Spiel");
+                    _returnValues.Add("Wie zu und Art ");
+                    _returnValues.Add("Musik");
+                    _returnValues.Add("Nachrichten und Politik ");
+                    _returnValues.Add("Non-profits & Activismm");
+                    _returnValues.Add("Leute und Bloge ");
+                    _returnValues.Add("Haustiere und Tiere ");
+                    _returnValues.Add("Wissenschaft und Technologie ");
+                    _returnValues.Add("Sport");
+                    _returnValues.Add("Spielraum und Ereignisse ");
                     break;
                 case "it":
-                    _returnValuse.Add("Tutti");
-                    _returnValuse.Add("Automobili e veicoli ");
-                    _returnValuse.Add("Commedia");
-                    _returnValuse.Add("Formazione");
-                    _returnValuse.Add("Intrattenimento");
-                    _returnValuse.Add("Pellicola ed animazione");
-                    _returnValuse.Add("Gioco");
-                    _returnValuse.Add("Come a e stile ");
-                    _returnValuse.Add("Musica");
-                    _returnValuse.Add("Notizie e politica ");
-                    _returnValuse.Add("Non-profits & Activismm");
-                    _returnValuse.Add("La gente e blog ");
-                    _returnValuse.Add("Animali domestici ed animali ");
-                    _returnValuse.Add("Scienza e tecnologia ");
-                    _returnValuse.Add("Sport");
-                    _returnValuse.Add("Corsa ed eventi ");
+                    _returnValues.Add("Tutti");
+                    _returnValues.Add("Automobili e veicoli ");
+                    _returnValues.Add("Commedia");
+                    _returnValues.Add("Formazione");
+                    _returnValues.Add("Intrattenimento");
+                    _returnValues.Add("Pellicola ed animazione");
+                    _returnValues.Add("Gioco");
+                    _returnValues.Add("Come a e stile ");
+                    _returnValues.Add("Musica");
+                    _returnValues.Add("Notizie e politica ");
+                    _returnValues.Add("Non-profits & Activismm");
+                    _returnValues.Add("La gente e blog ");
+                    _returnValues.Add("Animali domestici ed animali ");
+                    _returnValues.Add("Scienza e tecnologia ");
+                    _returnValues.Add("Sport");
+                    _returnValues.Add("Corsa ed eventi ");
                     break;
             }
-            return _returnValuse;
+            return _returnValues;
         }
 
         /// <summary>
@@ -358,41 +358,41 @@ namespace mTubeGrabber
         /// </summary>
         internal static ArrayList GetOrderedBy()
         {
-            ArrayList _returnValuse = new ArrayList();
+            ArrayList _returnValues = new ArrayList();
             switch (CultureFile)
             {
                 case "en":
-                    _returnValuse.Add("published");
-                    _returnValuse.Add("rating");
-                    _returnValuse.Add("relevance");
-                    _returnValuse.Add("view count");
+                    _returnValues.Add("published");
+                    _returnValues.Add("rating");
+                    _returnValues.Add("relevance");
+                    _returnValues.Add("view count");
                     break;
                 case "fr":
-                    _returnValuse.Add("édité");
-                    _returnValuse.Add("estimation ");
-                    _returnValuse.Add("pertinence ");
-                    _returnValuse.Add("compte de vue ");
+                    _returnValues.Add("édité");
+                    _returnValues.Add("estimation ");
+                    _returnValues.Add("pertinence ");
+                    _returnValues.Add("compte de vue ");
                     break;
                 case "es":
-                    _returnValuse.Add("publicado ");
-                    _returnValuse.Add("grado ");
-                    _returnValuse.Add("importancia ");
-                    _returnValuse.Add("cuenta de la visión ");
+                    _returnValues.Add("publicado ");
+                    _returnValues.Add("grado ");
+                    _returnValues.Add("importancia ");
+                    _returnValues.Add("cuenta de la visión ");
                     break;
                 case "de":
-                    _returnValuse.Add("veröffentlicht ");
-                    _returnValuse.Add("Bewertung ");
-                    _returnValuse.Add("Bedeutung ");
-                    _returnValuse.Add("Ansichtzählimpuls ");
+                    _returnValues.Add("veröffentlicht ");
+                    _returnValues.Add("Bewertung ");
+                    _returnValues.Add("Bedeutung ");
+                    _returnValues.Add("Ansichtzählimpuls ");
                     break;
                 case "it":
-                    _returnValuse.Add("pubblicato ");
-                    _returnValuse.Add("valutazione ");
-                    _returnValuse.Add("attinenza");
-                    _returnValuse.Add("conteggio di vista ");
+                    _returnValues.Add("pubblicato ");
+                    _returnValues.Add("valutazione ");
+                    _returnValues.Add("attinenza");
+                    _returnValues.Add("conteggio di vista ");
                     break;
             }
-            return _returnValuse;
+            return _returnValues;
         }
     }
 }
