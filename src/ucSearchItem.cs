@@ -50,7 +50,7 @@ namespace mTubeGrabber
         /// </summary>
         private int _downloadAttempts = 10; //default will be 10 attempts.
 
-        #endregion Initail Variables
+        #endregion Initial Variables
         
         /// <summary>
         /// The delegates are built once here so the worker thread can marshal UI updates through
@@ -311,11 +311,11 @@ namespace mTubeGrabber
                  // Dots are removed, so "a.b" becomes "ab". The play branches build the same name
                  // with the same Replace, and the two must stay in step or the file will not be
                  // found.
-                 string _outFile1 = _title.Replace(".", "");
+                 string _fileName = _title.Replace(".", "");
                 //check for existance
-                    if (File.Exists(General.GetLibraryPath() + "\\" + _outFile1 + _ext))
+                    if (File.Exists(General.GetLibraryPath() + "\\" + _fileName + _ext))
                     {
-                        File.Delete(General.GetLibraryPath() + "\\" + _outFile1 + _ext);
+                        File.Delete(General.GetLibraryPath() + "\\" + _fileName + _ext);
                     }
                     // The library folder must exist before the zip is created inside it.
                     if (!Directory.Exists(General.GetLibraryPath()))
@@ -326,7 +326,7 @@ namespace mTubeGrabber
                 using (Stream responseStream = myResp.GetResponseStream())
                 {
                     // FileMode.Create truncates any leftover zip from an earlier run.
-                    using (FileStream fileStream = new FileStream(General.GetLibraryPath() + "\\" + _outFile1 + ".zip", FileMode.Create))
+                    using (FileStream fileStream = new FileStream(General.GetLibraryPath() + "\\" + _fileName + ".zip", FileMode.Create))
                     {
                         int BytesRead;
                         while ((BytesRead = responseStream.Read(buffer, 0, buffer.Length)) > 0)
@@ -367,7 +367,7 @@ namespace mTubeGrabber
 
                 #endregion get file from server
 
-                if (UnZipFile(_outFile1, _ext))
+                if (UnZipFile(_fileName, _ext))
                 {
                     DelegateUpdateProgressBarText u = new DelegateUpdateProgressBarText(this._delegateUpdateProgressBarText);
                     this.Invoke(u, General.ReadResourceValue("Completed"));
@@ -378,9 +378,9 @@ namespace mTubeGrabber
                     this.Invoke(u, General.ReadResourceValue("UNZIPERROR"));
                 }
                 // The zip is removed whether unzip succeeded or failed.
-                if (File.Exists(General.GetLibraryPath() + "\\" + _outFile1 + ".zip"))
+                if (File.Exists(General.GetLibraryPath() + "\\" + _fileName + ".zip"))
                 {
-                    File.Delete(General.GetLibraryPath() + "\\" + _outFile1 + ".zip");
+                    File.Delete(General.GetLibraryPath() + "\\" + _fileName + ".zip");
                 }
                 DelegateThreadFinished t = new DelegateThreadFinished(this._delegateThreadFinished);
                 // This is always sent with true. ThreadFinished does not read the flag and
@@ -505,11 +505,11 @@ namespace mTubeGrabber
 
                         #region Server Response
 
-                        int _staus = 0;
-                        // _staus is filled by ref with the conversion stage, which selects the
+                        int _status = 0;
+                        // _status is filled by ref with the conversion stage, which selects the
                         // message below. A value outside 0 to 4 leaves _message empty and blanks
                         // the label.
-                        bool _exists = p.DoesMediaFileExist(_urlMP, ref _staus, this._audioOnly);
+                        bool _exists = p.DoesMediaFileExist(_urlMP, ref _status, this._audioOnly);
                         if (_exists)
                         {
                             // DownloadMedia runs on this worker thread, not the UI thread. That is
@@ -537,7 +537,7 @@ namespace mTubeGrabber
                             //give a reason!
 
                             string _message = "";
-                            switch (_staus)
+                            switch (_status)
                             {
                                 case 0:
                                     _message = General.ReadResourceValue("Locating");
